@@ -1,0 +1,32 @@
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable()]
+public class DifficultyNormalButton : MonoBehaviour
+{
+	public DifficultyNormalButton()
+	{
+	}
+
+	public virtual void OnMouseDown()
+	{
+		DeleteAllObjects.DeleteAllGameObjects();
+		PlayerPrefs.SetString("Difficulty", "Normal");
+		PlayerPrefs.SetInt("Score", 0);
+		// Only Normal high scores are cleared, keys 0 through 199; progress is reset to level 0.
+		for (int i = 0; i < 200; i++)
+		{
+			PlayerPrefs.SetInt(String.Concat("LevelHSNormal", i), 0);
+		}
+		PlayerPrefs.SetInt("SelectedLevel", 0);
+		PlayerPrefs.SetInt("UnlockedLevel", 0);
+		// A new game goes to Help through the Loading scene.
+		PlayerPrefs.SetString("Scene", "Help");
+		Application.LoadLevel("Loading");
+	}
+
+	public virtual void Main()
+	{
+	}
+}

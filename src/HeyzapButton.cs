@@ -1,0 +1,21 @@
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable()]
+public class HeyzapButton : MonoBehaviour
+{
+	public HeyzapButton()
+	{
+	}
+
+	public virtual void OnMouseDown()
+	{
+		// Clicking only triggers the Heyzap check-in.
+		HeyzapLib.checkin();
+	}
+
+	public virtual void Main()
+	{
+	}
+}

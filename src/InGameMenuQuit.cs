@@ -1,0 +1,14 @@
+using UnityEngine;
+
+[System.Serializable]
+public class InGameMenuQuit : MonoBehaviour {
+	public InGameMenuQuit () {}
+	/// <summary>
+	/// Only reacts while paused; it moves the pause menu to its quit confirmation.
+	/// </summary>
+	public void OnMouseDown () {
+		if (GameLoop.gameState == "GAMEPAUSED")
+			GameLoop.inGameMenuState = "QUIT";
+	}
+
+}

@@ -1,0 +1,13 @@
+using UnityEngine;
+
+[System.Serializable]
+public class InGameMenuResumeGame : MonoBehaviour {
+	public InGameMenuResumeGame () {}
+	public void OnMouseDown () {
+		if (GameLoop.gameState == "GAMEPAUSED") {
+			// Rewrites slotPrevTime from the level clock before play restarts.
+			Slot.slotPrevTime = (int)(Time.timeSinceLevelLoad - Slot.slotPrevTime);
+			GameLoop.gameState = "GAMEPLAY";
+		}
+	}
+}

@@ -1,0 +1,28 @@
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable()]
+public class OpenFeintButton : MonoBehaviour
+{
+	public static GameObject mainMenu;
+
+	public OpenFeintButton()
+	{
+	}
+
+	public virtual void Start()
+	{
+		// Looks up the "Main Menu" object once and keeps it in a static; the click handler does
+		// nothing.
+		OpenFeintButton.mainMenu = GameObject.Find("Main Menu");
+	}
+
+	public virtual void OnMouseDown()
+	{
+	}
+
+	public virtual void Main()
+	{
+	}
+}
