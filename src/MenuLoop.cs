@@ -86,7 +86,7 @@ public class MenuLoop : MonoBehaviour
 		{
 			MenuLoop.sounds = false;
 		}
-		MenuLoop.localizedText = (string[]) new Array(new object[]
+		MenuLoop.localizedText = (string[]) new UnityScript.Lang.Array(new object[]
 		{
 			"New Game",
 			"Uj Jatek",

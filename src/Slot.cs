@@ -47,14 +47,14 @@ public class Slot : MonoBehaviour
 			}
 			
 			for(var i = 0; i < 5; i++) {
-				if(slots[i] != null) {
+				if((GameObject)slots[i] != null) {
 					z = (GameObject)slots[i];
 					// Cubes slide inward until they pass x = 11.13 (mirrored on the left side).
 					if(z.transform.position.x > 11.13f) z.transform.Translate(-Vector3.forward * Time.deltaTime);
 				}
 			}
 			for(var i = 5; i < 10; i++) {
-				if(slots[i] != null) {
+				if((GameObject)slots[i] != null) {
 					z = (GameObject)slots[i];
 					if(z.transform.position.x < -11.13f) z.transform.Translate(Time.deltaTime,0,0);
 				}
@@ -65,7 +65,7 @@ public class Slot : MonoBehaviour
 
 	public int findEmptySlot() {
 		for(var i = 0; i < 10; i++) {
-			if(slots[i] == null) return i;
+			if((GameObject)slots[i] == null) return i;
 		}
 		return 10;
 	}
@@ -74,7 +74,7 @@ public class Slot : MonoBehaviour
 	public static bool isCubeInTheSlot(GameObject obj) {
 		GameObject f;
 		for(var i = 0; i < 10; i++) {
-			if(slots[i] != null) {
+			if((GameObject)slots[i] != null) {
 				f = (GameObject)slots[i];
 				if(f.GetInstanceID() == obj.GetInstanceID()) return true;
 			}
@@ -99,7 +99,7 @@ public class Slot : MonoBehaviour
 	public static void ClearSlots() {
 		GameObject z;
 		for(var i = 0; i < 10; i++) {
-			if(slots[i] != null) {
+			if((GameObject)slots[i] != null) {
 				z = (GameObject)slots[i];
 				Destroy(z.transform.gameObject);
 				// Each cleared cube costs 20 points only while the score can cover it, and shows

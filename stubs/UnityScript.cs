@@ -1,0 +1,35 @@
+// Stand-in for UnityScript's runtime library (UnityScript.Lang): the dynamic Array and the
+// parseFloat builtin, as far as the game's scripts use them.
+using System.Collections.Generic;
+
+namespace UnityScript.Lang
+{
+	public class Array
+	{
+		readonly List<object> items;
+
+		public Array(params object[] items) { this.items = new List<object>(items); }
+
+		public object this[int index] { get { return items[index]; } set { items[index] = value; } }
+
+		/// <summary>A built-in array of the given element type holding the items.</summary>
+		public System.Array ToBuiltin(System.Type type)
+		{
+			System.Array builtin = System.Array.CreateInstance(type, items.Count);
+			for (int i = 0; i < items.Count; i++) builtin.SetValue(items[i], i);
+			return builtin;
+		}
+
+		public static implicit operator Array(System.Array builtin)
+		{
+			object[] items = new object[builtin.Length];
+			builtin.CopyTo(items, 0);
+			return new Array(items);
+		}
+	}
+
+	public static class UnityBuiltins
+	{
+		public static float parseFloat(int value) { return value; }
+	}
+}
