@@ -85,7 +85,7 @@ public abstract class GameTest
 
 	protected static void ClearTable()
 	{
-		while (Table().Count > 0)
+		for (int i = 0; i < 9; i++)
 		{
 			OnTable(Table()[0].name).Take(3).ToList().ForEach(Pick);
 		}

@@ -21,8 +21,8 @@ public class LevelTests : GameTest
 		ToGame();
 		var triple = OnTable(Table()[0].name);
 		Pick(triple[0]);
-		Pick(triple[1]);
 		Assert.True(Host.Find("CubeSelectSound").GetComponent<AudioSource>().isPlaying);
+		Pick(triple[1]);
 		Pick(triple[2]);
 		Assert.Equal(300, GameLoop.score);
 		Assert.Equal(24, GameLoop.numOfCubesOnTable);
@@ -126,43 +126,63 @@ public class LevelTests : GameTest
 	}
 
 	[Fact]
-	public void ArrowsAndSwipesTurnTheCubeSetAlike()
+	public void ArrowsAndSwipesTurnTheCubeSet()
 	{
 		ToGame();
-		int hor = MainObjectArrow.horRot;
 		Host.Wait(5);
 		Quaternion rest = Host.Find("MainObject").transform.rotation;
 		Click("LeftArrow");
-		Assert.Equal((hor + 1) % 4, MainObjectArrow.horRot);
 		Host.Wait(5);
 		Assert.True(Dot(rest, Host.Find("MainObject").transform.rotation) < 0.9f);
 		Host.Swipe(100, 0);
-		Assert.Equal(hor, MainObjectArrow.horRot);
 		Host.Wait(5);
 		AssertTurned(rest, Host.Find("MainObject").transform.rotation);
-		Host.Swipe(-100, 0);
-		Assert.Equal((hor + 1) % 4, MainObjectArrow.horRot);
-		Click("RightArrow");
-		Assert.Equal(hor, MainObjectArrow.horRot);
-		Host.Swipe(20, 0);
-		Assert.Equal(hor, MainObjectArrow.horRot);
+	}
 
+	[Fact]
+	public void ArrowAndSwipeCyclesAgree()
+	{
+		ToGame();
+		for (int i = 0; i < 4; i++)
+		{
+			int hor = MainObjectArrow.horRot;
+			Click("LeftArrow");
+			Assert.Equal((hor + 1) % 4, MainObjectArrow.horRot);
+			Host.Swipe(100, 0);
+			Assert.Equal(hor, MainObjectArrow.horRot);
+			Click("RightArrow");
+			Assert.Equal((hor + 3) % 4, MainObjectArrow.horRot);
+			Host.Swipe(-100, 0);
+			Host.Swipe(20, 0);
+			Assert.Equal(hor, MainObjectArrow.horRot);
+			Host.Swipe(-100, 0);
+		}
+
+		int[] up = { 1, 0, 0 }, down = { 2, 0, 0 };
+		for (int vert = 0; vert < 3; vert++)
+		{
+			SetUpright(vert);
+			Click("UpArrow");
+			Assert.Equal(up[vert], MainObjectArrow.vertRot);
+			SetUpright(vert);
+			Host.Swipe(0, 70);
+			Assert.Equal(up[vert], MainObjectArrow.vertRot);
+			SetUpright(vert);
+			Host.Swipe(0, 50);
+			Assert.Equal(vert, MainObjectArrow.vertRot);
+			Click("DownArrow");
+			Assert.Equal(down[vert], MainObjectArrow.vertRot);
+			SetUpright(vert);
+			Host.Swipe(0, -70);
+			Assert.Equal(down[vert], MainObjectArrow.vertRot);
+		}
+	}
+
+	static void SetUpright(int vert)
+	{
 		if (MainObjectArrow.vertRot != 0) Click("UpArrow");
-		Assert.Equal(0, MainObjectArrow.vertRot);
-		Host.Swipe(0, 50);
-		Assert.Equal(0, MainObjectArrow.vertRot);
-		Host.Swipe(0, 70);
-		Assert.Equal(1, MainObjectArrow.vertRot);
-		Click("UpArrow");
-		Assert.Equal(0, MainObjectArrow.vertRot);
-		Click("DownArrow");
-		Assert.Equal(2, MainObjectArrow.vertRot);
-		Host.Swipe(0, -70);
-		Assert.Equal(0, MainObjectArrow.vertRot);
-		Host.Swipe(0, -70);
-		Assert.Equal(2, MainObjectArrow.vertRot);
-		Click("UpArrow");
-		Assert.Equal(0, MainObjectArrow.vertRot);
+		if (vert == 1) Click("UpArrow");
+		if (vert == 2) Click("DownArrow");
 	}
 
 	[Fact]
@@ -201,6 +221,7 @@ public class LevelTests : GameTest
 		Assert.Equal(0, GameLoop.nextSelectedTile);
 		Click("InGameMenuOptions");
 		Assert.Equal(0, Z("In-GameMenuOptionsBackground"));
+		Assert.Equal("Music On", Text("inGameMenuOptionsMusic"));
 		Assert.Equal(30, Z("In-GameMenuBackground"));
 		Click("inGameMenuOptionsMusic");
 		Assert.False(Host.Find("Soundtrack").GetComponent<AudioSource>().isPlaying);
@@ -245,7 +266,9 @@ public class LevelTests : GameTest
 		Assert.Equal(1, PlayerPrefs.GetInt("SelectedLevel"));
 		Assert.Equal(0, SlotCubes());
 		Assert.Equal("Next Level", Text("SuccessNextLevel"));
+		Host.Wait(10);
 		Click("SuccessNextLevel");
+		Assert.Equal(0, SlotCubes());
 		Assert.Equal("GAMEPLAY", GameLoop.gameState);
 		Assert.Equal(30, Z("Success"));
 		Assert.Equal(1, GameLoop.curLevel);

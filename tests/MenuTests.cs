@@ -23,6 +23,7 @@ public class MenuTests : GameTest
 		Click("FlagHU");
 		Assert.Equal(1, PlayerPrefs.GetInt("Language"));
 		Assert.Equal("Uj Jatek", Text("NewGameButtonText"));
+		Assert.Equal("Hangok Be", Text("OptionsSoundsButton"));
 		Assert.True(Host.Find("Soundtrack").GetComponent<AudioSource>().isPlaying);
 	}
 
@@ -78,6 +79,7 @@ public class MenuTests : GameTest
 		Assert.Equal("IDLE", MenuLoop.mainMenuState);
 		Click("NewGameButtonText");
 		Click("NewGameYesButton");
+		Assert.Equal("DIFFICULTY", MenuLoop.mainMenuState);
 		Assert.Equal(30, Z("NewGameBackground"));
 		Assert.Equal(0.2f, Z("DifficultyBackground"));
 		Click("DifficultyCancelButton");
@@ -162,6 +164,10 @@ public class MenuTests : GameTest
 		Assert.Equal(30, Z("NewGameBackground"));
 		Assert.Equal("CREDITS", MenuLoop.mainMenuState);
 		Assert.True(Exists("Main Menu"));
+		Click("CreditsBackButton");
+		Click("OptionsButtonText");
+		Click("CreditsButtonText");
+		Assert.Equal(30, Z("CreditsBackground"));
 	}
 
 	[Fact]
@@ -271,11 +277,13 @@ public class MenuTests : GameTest
 			Application.absoluteURL = (home + "web.unity3d").ToUpperInvariant();
 			Assert.DoesNotContain("ExternalEval", Output(Host.Start));
 			Assert.True(Exists("Main Camera"));
+			Application.srcValue = "other.unity3d";
+			Assert.Contains("ExternalEval", Output(Host.Start));
 		}
 		finally
 		{
 			Application.platform = RuntimePlatform.Android;
-			Application.absoluteURL = "";
+			Application.absoluteURL = Application.srcValue = "";
 		}
 	}
 }
