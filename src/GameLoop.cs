@@ -92,22 +92,9 @@ public class GameLoop : MonoBehaviour
 	public virtual void Start()
 	{
 		GameLoop.language = PlayerPrefs.GetInt("Language");
-		if (PlayerPrefs.GetInt("Music") == 1)
-		{
-			GameLoop.music = true;
-		}
-		else
-		{
-			GameLoop.music = false;
-		}
-		if (PlayerPrefs.GetInt("Sounds") == 1)
-		{
-			GameLoop.sounds = true;
-		}
-		else
-		{
-			GameLoop.sounds = false;
-		}
+		// As in MenuLoop, only a stored 1 turns music or sounds on.
+		GameLoop.music = PlayerPrefs.GetInt("Music") == 1;
+		GameLoop.sounds = PlayerPrefs.GetInt("Sounds") == 1;
 		GameLoop.curLevel = PlayerPrefs.GetInt("SelectedLevel");
 		switch (PlayerPrefs.GetString("Difficulty"))
 		{
