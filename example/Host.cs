@@ -45,10 +45,14 @@ public static class Host
 			case "swipe": Swipe(float.Parse(words[1]), float.Parse(words[2])); break;
 			case "pinch": Pinch(float.Parse(words[1])); break;
 			case "wait": Wait(float.Parse(words[1])); break;
-			case "show": Show(rest); break;
+			case "show":
+				Show(rest);
+				Wait(0);
+				break;
 			case "prefs":
 				foreach (string key in words.Skip(1))
 					Console.WriteLine(key + " = " + (PlayerPrefs.GetString(key) != "" ? PlayerPrefs.GetString(key) : "" + PlayerPrefs.GetInt(key)));
+				Wait(0);
 				break;
 			default:
 				Console.WriteLine("commands: click NAME, touch NAME, swipe DX DY, pinch D, wait SECONDS, show [NAME], prefs KEY...");
