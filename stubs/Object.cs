@@ -136,7 +136,7 @@ namespace UnityEngine
 			t.localRotation = transform.localRotation;
 			t.localScale = transform.localScale;
 			foreach (Component c in components.Skip(1)) clone.Add((Component)c.Copy());
-			foreach (Transform child in transform.children.ToArray()) child.gameObject.Clone().transform.Attach(t);
+			foreach (Transform child in transform.children) child.gameObject.Clone().transform.Attach(t);
 			return clone;
 		}
 

@@ -19,7 +19,7 @@ namespace UnityEngine
 		/// <summary>Starts the game afresh at the named scene.</summary>
 		public static void Start(string scene)
 		{
-			foreach (GameObject go in objects.ToArray()) go.kept = false;
+			foreach (GameObject go in objects) go.kept = false;
 			destroyed.Clear();
 			quit = false;
 			Load(scene);
@@ -48,7 +48,7 @@ namespace UnityEngine
 			pointed = null;
 			Input.mouseUp = false;
 			Input.touches = new Touch[0];
-			foreach (Object o in destroyed.ToArray()) Remove(o);
+			foreach (Object o in destroyed) Remove(o);
 			destroyed.Clear();
 			behaviours.RemoveAll(b => b.gone);
 			string level = pendingLevel;
