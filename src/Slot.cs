@@ -85,8 +85,8 @@ public class Slot : MonoBehaviour
 	public string nextCubeInSlot() {
 		if(GameLoop.gameState=="GAMEPLAY") {
 			var childs = GameObject.Find("MainObject").transform.childCount;
-			// Range(1, childs) minus 1 gives 0 to childs - 2, so the last child is never picked.
-			string childname = GameObject.Find("MainObject").transform.GetChild(Random.Range(1,childs)-1).gameObject.transform.name;
+			// Range(0, childs) gives 0 to childs - 1, so every child can be picked.
+			string childname = GameObject.Find("MainObject").transform.GetChild(Random.Range(0,childs)).gameObject.transform.name;
 				// Drops the last seven characters of the child's name to get the prefab name under
 				// "AllCubes".
 				childname = childname.Substring(0,childname.Length - 7);
@@ -102,6 +102,7 @@ public class Slot : MonoBehaviour
 			if((GameObject)slots[i] != null) {
 				z = (GameObject)slots[i];
 				Destroy(z.transform.gameObject);
+				slots[i] = null;
 				// Each cleared cube costs 20 points only while the score can cover it, and shows
 				// the M20 effect.
 				if(GameLoop.score >= 20) {

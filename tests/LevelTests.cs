@@ -318,6 +318,7 @@ public class LevelTests : GameTest
 		Assert.Equal(30, Z("Failed"));
 		Assert.Equal(27, Table().Count);
 		Assert.Equal(0, SlotCubes());
+		Assert.All(Enumerable.Range(0, 10), i => Assert.Null(Slot.slots[i]));
 		Assert.Equal(0, GameLoop.score);
 		Click("FailedQuit");
 		Assert.True(Exists("Main Menu"));
