@@ -32,12 +32,11 @@ public class CreditsBackButton : MonoBehaviour {
         // Uses the legacy active flag to show both social-service buttons again.
         papayaButton.active = true;
         heyzapButton.active = true;
-        int position = 30;
         // Unity position is a struct copy, so z is changed on a local copy and assigned back.
         // Setting z to 30 pushes the credits backdrop behind the menu.
-        Vector3 _position = cBg.transform.position;
-        float _ = (_position.z = position);
-        cBg.transform.position = _position;
+        Vector3 position = cBg.transform.position;
+        position.z = 30;
+        cBg.transform.position = position;
         // Returning the shared menu state to "IDLE" lets the main menu take input again.
         MenuLoop.mainMenuState = "IDLE";
     }

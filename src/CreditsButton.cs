@@ -54,12 +54,9 @@ public class CreditsButton : MonoBehaviour
 			this.heyzapButton.active = false;
 			// A z of 0.2 pulls the credits background in front of the menu; the back buttons push
 			// backgrounds to z 30 to hide them.
-			float num = 0.2f;
 			Vector3 vector = this.creditsBg.transform.position;
-			float num2 = num;
-			vector.z = num2;
-			Vector3 vector2 = vector;
-			this.creditsBg.transform.position = vector2;
+			vector.z = 0.2f;
+			this.creditsBg.transform.position = vector;
 			// The state leaves "IDLE", so the other menu buttons stop reacting until it is reset.
 			MenuLoop.mainMenuState = "CREDITS";
 		}

@@ -51,12 +51,9 @@ public class DifficultyCancelButton : MonoBehaviour
 		this.papayaButton.active = true;
 		this.heyzapButton.active = true;
 		// A z of 30 moves the difficulty background behind the menu, which hides it again.
-		int num = 30;
 		Vector3 vector = this.dBg.transform.position;
-		float num2 = (float) num;
-		vector.z = num2;
-		Vector3 vector2 = vector;
-		this.dBg.transform.position = vector2;
+		vector.z = 30;
+		this.dBg.transform.position = vector;
 		MenuLoop.mainMenuState = "IDLE";
 	}
 

@@ -50,12 +50,9 @@ public class NewGameButton : MonoBehaviour
 			this.papayaButton.active = false;
 			this.heyzapButton.active = false;
 			// A z of 0.2 brings the confirmation background forward; z 30 hides it again.
-			float num = 0.2f;
 			Vector3 vector = this.newGameBg.transform.position;
-			float num2 = num;
-			vector.z = num2;
-			Vector3 vector2 = vector;
-			this.newGameBg.transform.position = vector2;
+			vector.z = 0.2f;
+			this.newGameBg.transform.position = vector;
 			// "NEWGAME" blocks the other menu buttons until No or Yes moves the state on.
 			MenuLoop.mainMenuState = "NEWGAME";
 		}

@@ -50,12 +50,9 @@ public class NewGameNoButton : MonoBehaviour
 		this.papayaButton.active = true;
 		this.heyzapButton.active = true;
 		// A z of 30 sends the confirmation background back behind the menu.
-		int num = 30;
 		Vector3 vector = this.nGBg.transform.position;
-		float num2 = (float) num;
-		vector.z = num2;
-		Vector3 vector2 = vector;
-		this.nGBg.transform.position = vector2;
+		vector.z = 30;
+		this.nGBg.transform.position = vector;
 		MenuLoop.mainMenuState = "IDLE";
 	}
 

@@ -25,21 +25,12 @@ public class NewGameYesButton : MonoBehaviour
 	/// </summary>
 	public virtual void OnMouseDown()
 	{
-		float num = 0.2f;
 		Vector3 vector = this.dBg.transform.position;
-		int num2 = 0;
-		Vector3 vector2 = default(Vector3);
-		float num3 = 0.0f;
-		num3 = num;
-		vector.z = num3;
-		Vector3 vector3 = vector;
-		this.dBg.transform.position = vector3;
-		num2 = 30;
-		vector2 = this.nGBg.transform.position;
-		num3 = (float) num2;
-		vector2.z = num3;
-		Vector3 vector4 = vector2;
-		this.nGBg.transform.position = vector4;
+		vector.z = 0.2f;
+		this.dBg.transform.position = vector;
+		Vector3 vector2 = this.nGBg.transform.position;
+		vector2.z = 30;
+		this.nGBg.transform.position = vector2;
 		// From "DIFFICULTY", only the difficulty buttons or Cancel move on.
 		MenuLoop.mainMenuState = "DIFFICULTY";
 	}

@@ -50,12 +50,9 @@ public class OptionsBackButton : MonoBehaviour
 		this.papayaButton.active = true;
 		this.heyzapButton.active = true;
 		// A z of 30 hides the options background behind the menu.
-		int num = 30;
 		Vector3 vector = this.oBg.transform.position;
-		float num2 = (float) num;
-		vector.z = num2;
-		Vector3 vector2 = vector;
-		this.oBg.transform.position = vector2;
+		vector.z = 30;
+		this.oBg.transform.position = vector;
 		MenuLoop.mainMenuState = "IDLE";
 	}
 

@@ -50,12 +50,9 @@ public class OptionsButton : MonoBehaviour
 			this.papayaButton.active = false;
 			this.heyzapButton.active = false;
 			// A z of 0.2 brings the options background in front; Back returns it to z 30.
-			float num = 0.2f;
 			Vector3 vector = this.oBg.transform.position;
-			float num2 = num;
-			vector.z = num2;
-			Vector3 vector2 = vector;
-			this.oBg.transform.position = vector2;
+			vector.z = 0.2f;
+			this.oBg.transform.position = vector;
 			MenuLoop.mainMenuState = "OPTIONS";
 		}
 	}
