@@ -11,11 +11,9 @@ public class Load : MonoBehaviour
 
 	public virtual void Update()
 	{
-		string str = null;
 		// The target scene comes from the "Scene" pref, which is set just before "Loading" is
 		// loaded.
-		str = (string) PlayerPrefs.GetString("Scene");
-		Application.LoadLevel(str);
+		Application.LoadLevel(PlayerPrefs.GetString("Scene"));
 	}
 
 	public virtual void Main()

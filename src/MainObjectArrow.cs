@@ -2,10 +2,7 @@ using UnityEngine;
 
 [System.Serializable]
 public class MainObjectArrow : MonoBehaviour {
-	/// <summary>
-	/// Holds a boxed Quaternion that is cast back when lerping.
-	/// </summary>
-	public static System.Object cubeTarget;
+	public static Quaternion cubeTarget;
 	public static int horRot = 3;
 	public static int vertRot;  // 0, 1, 2
 	public int smooth;
@@ -59,7 +56,7 @@ public class MainObjectArrow : MonoBehaviour {
 		
 		// The factor deltaTime*smooth, e.g. 0.016*3 ≈ 0.05, closes about 5% of the gap per frame.
 		// It starts from MainObject's rotation.
-		transform.rotation = Quaternion.Lerp(GameObject.Find("MainObject").transform.rotation,(Quaternion)cubeTarget,Time.deltaTime * smooth);
+		transform.rotation = Quaternion.Lerp(GameObject.Find("MainObject").transform.rotation,cubeTarget,Time.deltaTime * smooth);
 	}
 
 }

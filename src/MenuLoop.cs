@@ -86,7 +86,7 @@ public class MenuLoop : MonoBehaviour
 		{
 			MenuLoop.sounds = false;
 		}
-		MenuLoop.localizedText = (string[]) new UnityScript.Lang.Array(new object[]
+		MenuLoop.localizedText = new string[]
 		{
 			"New Game",
 			"Uj Jatek",
@@ -128,43 +128,43 @@ public class MenuLoop : MonoBehaviour
 			"Megsem",
 			"Quit",
 			"Kilep"
-		}).ToBuiltin(typeof(string));
+		};
 		MenuLoop.language = PlayerPrefs.GetInt("Language");
 		// Each label takes entry base+language, for example Quit in Hungarian is 38+1 = 39. The
 		// list needs every English/Hungarian pair kept in order, or all later labels shift.
-		this.newGameGUI.text = (string) MenuLoop.localizedText[0 + MenuLoop.language];
-		this.resumeGameGUI.text = (string) MenuLoop.localizedText[2 + MenuLoop.language];
-		this.optionsGUI.text = (string) MenuLoop.localizedText[4 + MenuLoop.language];
-		this.creditsGUI.text = (string) MenuLoop.localizedText[6 + MenuLoop.language];
-		this.creditsTextGUI.text = (string) MenuLoop.localizedText[8 + MenuLoop.language];
-		this.creditsBackGUI.text = (string) MenuLoop.localizedText[10 + MenuLoop.language];
+		this.newGameGUI.text = MenuLoop.localizedText[0 + MenuLoop.language];
+		this.resumeGameGUI.text = MenuLoop.localizedText[2 + MenuLoop.language];
+		this.optionsGUI.text = MenuLoop.localizedText[4 + MenuLoop.language];
+		this.creditsGUI.text = MenuLoop.localizedText[6 + MenuLoop.language];
+		this.creditsTextGUI.text = MenuLoop.localizedText[8 + MenuLoop.language];
+		this.creditsBackGUI.text = MenuLoop.localizedText[10 + MenuLoop.language];
 		// The music label shows the current setting: entry 12 for on, 14 for off.
 		if (MenuLoop.music)
 		{
-			this.optionsMusicGUI.text = (string) MenuLoop.localizedText[12 + MenuLoop.language];
+			this.optionsMusicGUI.text = MenuLoop.localizedText[12 + MenuLoop.language];
 		}
 		else
 		{
-			this.optionsMusicGUI.text = (string) MenuLoop.localizedText[14 + MenuLoop.language];
+			this.optionsMusicGUI.text = MenuLoop.localizedText[14 + MenuLoop.language];
 		}
 		if (MenuLoop.sounds)
 		{
-			this.optionsSoundsGUI.text = (string) MenuLoop.localizedText[16 + MenuLoop.language];
+			this.optionsSoundsGUI.text = MenuLoop.localizedText[16 + MenuLoop.language];
 		}
 		else
 		{
-			this.optionsSoundsGUI.text = (string) MenuLoop.localizedText[18 + MenuLoop.language];
+			this.optionsSoundsGUI.text = MenuLoop.localizedText[18 + MenuLoop.language];
 		}
-		this.optionsBackGUI.text = (string) MenuLoop.localizedText[20 + MenuLoop.language];
-		this.newGameRUSureGUI.text = (string) MenuLoop.localizedText[22 + MenuLoop.language];
-		this.newGameYesGUI.text = (string) MenuLoop.localizedText[24 + MenuLoop.language];
-		this.newGameNoGUI.text = (string) MenuLoop.localizedText[26 + MenuLoop.language];
-		this.difficultySelectDiffGUI.text = (string) MenuLoop.localizedText[28 + MenuLoop.language];
-		this.difficultyEasyGUI.text = (string) MenuLoop.localizedText[30 + MenuLoop.language];
-		this.difficultyNormalGUI.text = (string) MenuLoop.localizedText[32 + MenuLoop.language];
-		this.difficultyHardGUI.text = (string) MenuLoop.localizedText[34 + MenuLoop.language];
-		this.difficultyCancelGUI.text = (string) MenuLoop.localizedText[36 + MenuLoop.language];
-		this.quitTextGUI.text = (string) MenuLoop.localizedText[38 + MenuLoop.language];
+		this.optionsBackGUI.text = MenuLoop.localizedText[20 + MenuLoop.language];
+		this.newGameRUSureGUI.text = MenuLoop.localizedText[22 + MenuLoop.language];
+		this.newGameYesGUI.text = MenuLoop.localizedText[24 + MenuLoop.language];
+		this.newGameNoGUI.text = MenuLoop.localizedText[26 + MenuLoop.language];
+		this.difficultySelectDiffGUI.text = MenuLoop.localizedText[28 + MenuLoop.language];
+		this.difficultyEasyGUI.text = MenuLoop.localizedText[30 + MenuLoop.language];
+		this.difficultyNormalGUI.text = MenuLoop.localizedText[32 + MenuLoop.language];
+		this.difficultyHardGUI.text = MenuLoop.localizedText[34 + MenuLoop.language];
+		this.difficultyCancelGUI.text = MenuLoop.localizedText[36 + MenuLoop.language];
+		this.quitTextGUI.text = MenuLoop.localizedText[38 + MenuLoop.language];
 		// The state is set last, so buttons stay inert until the labels are filled in.
 		MenuLoop.mainMenuState = "IDLE";
 	}

@@ -8,17 +8,9 @@ namespace UnityScript.Lang
 	{
 		readonly List<object> items;
 
-		public Array(params object[] items) { this.items = new List<object>(items); }
+		Array(object[] items) { this.items = new List<object>(items); }
 
 		public object this[int index] { get { return items[index]; } set { items[index] = value; } }
-
-		/// <summary>A built-in array of the given element type holding the items.</summary>
-		public System.Array ToBuiltin(System.Type type)
-		{
-			System.Array builtin = System.Array.CreateInstance(type, items.Count);
-			for (int i = 0; i < items.Count; i++) builtin.SetValue(items[i], i);
-			return builtin;
-		}
 
 		public static implicit operator Array(System.Array builtin)
 		{
