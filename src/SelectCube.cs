@@ -23,30 +23,23 @@ public class SelectCube : MonoBehaviour {
 	}
 
 	public void OnMouseDown () {
-		// Compared with GameLoop.sounds to decide whether sounds play.
-		var sc = true;
-		
 		if (GameLoop.gameState == "GAMEPLAY") {
-			var firstState = GameLoop.nextSelectedTile;
-			
-			if (firstState == 0) {
+			if (GameLoop.nextSelectedTile == 0) {
 				GameLoop.selectedTile1 = transform.gameObject;
 				// The pulse component marks the cube as selected and animates it.
 				GameLoop.selectedTile1.AddComponent("PulseCube");
-				if (GameLoop.sounds == sc)
+				if (GameLoop.sounds)
 					GameLoop.cubeSelectSound.audio.Play();
 				GameLoop.nextSelectedTile = 1;
 			} else {
-				var secondState = GameLoop.nextSelectedTile;
-				
-				if (secondState == 1) {
+				if (GameLoop.nextSelectedTile == 1) {
 					// Cubes match by GameObject name. Tapping the already selected cube again does
 					// nothing.
 					if (GameLoop.selectedTile1.name == transform.gameObject.name) {
 						if(GameLoop.selectedTile1.GetInstanceID()!=transform.gameObject.GetInstanceID()) {
 							GameLoop.selectedTile2 = transform.gameObject;
 							GameLoop.selectedTile2.AddComponent("PulseCube");
-							if (GameLoop.sounds == sc)
+							if (GameLoop.sounds)
 								GameLoop.cubeSelectSound.Play();
 							GameLoop.nextSelectedTile = 2;
 						}
@@ -68,19 +61,17 @@ public class SelectCube : MonoBehaviour {
 						}
 						GameLoop.selectedTile1 = transform.gameObject;
 						GameLoop.selectedTile1.AddComponent("PulseCube");
-						if (GameLoop.sounds == sc)
+						if (GameLoop.sounds)
 							GameLoop.cubeSelectSound.Play();
 						GameLoop.nextSelectedTile = 1;
 					}
 				} else {
-					var thirdState = GameLoop.nextSelectedTile;
-					
-					if (thirdState == 2) {
+					if (GameLoop.nextSelectedTile == 2) {
 						if (GameLoop.selectedTile1.name == transform.gameObject.name) {
 							// The third cube must share the name and differ from both selected
 							// cubes; otherwise the tap is ignored.
 							if(GameLoop.selectedTile1.GetInstanceID()!=transform.gameObject.GetInstanceID() && GameLoop.selectedTile2.GetInstanceID()!=transform.gameObject.GetInstanceID()) {
-								if (GameLoop.sounds == sc) {
+								if (GameLoop.sounds) {
 									GameLoop.cubeSelectSound.Play();
 									GameLoop.cubeRemoveSound.Play();
 								}
@@ -92,15 +83,15 @@ public class SelectCube : MonoBehaviour {
 									GameLoop.numOfCubesOnTable -= 1;
 									GameLoop.score += 100;
 									var scoreEffect = (Transform)Instantiate(scoreExplosion,new Vector3(-3.3f,5.7f,0.5f),Quaternion.identity);
-									ParticleEmitter sce = (ParticleEmitter)scoreEffect.GetComponent(typeof(ParticleEmitter));
+									ParticleEmitter scoreEmitter = (ParticleEmitter)scoreEffect.GetComponent(typeof(ParticleEmitter));
 									
-									sce.emit = true;
+									scoreEmitter.emit = true;
 								} else if (GameLoop.score >= 10) {
 									GameLoop.score -= 10;
-									var scoreEffect2 = (Transform)Instantiate(scoreExplosion,new Vector3(-3.3f,5.7f,0.5f),Quaternion.identity);
-									ParticleEmitter sce2 = (ParticleEmitter)scoreEffect2.GetComponent(typeof(ParticleEmitter));
+									var scoreEffect = (Transform)Instantiate(scoreExplosion,new Vector3(-3.3f,5.7f,0.5f),Quaternion.identity);
+									ParticleEmitter scoreEmitter = (ParticleEmitter)scoreEffect.GetComponent(typeof(ParticleEmitter));
 									
-									sce2.emit = true;
+									scoreEmitter.emit = true;
 								}
 								Transform explosion;
 								// The effect is chosen by position. Inside x -9..9 it shows +100
@@ -108,15 +99,15 @@ public class SelectCube : MonoBehaviour {
 								if (transform.position.x > -9 && transform.position.x < 9) {
 									explosion = (Transform)Instantiate(cubeExplosion,new Vector3(transform.position.x,transform.position.y,transform.position.z),Quaternion.identity);
 									var bonus1 = (Transform)Instantiate(p100,new Vector3(transform.position.x,transform.position.y,transform.position.z+5),Quaternion.identity);
-									ParticleEmitter pr = (ParticleEmitter)bonus1.GetComponent(typeof(ParticleEmitter));
+									ParticleEmitter bonusEmitter = (ParticleEmitter)bonus1.GetComponent(typeof(ParticleEmitter));
 									
-									pr.emit = true;
+									bonusEmitter.emit = true;
 								} else {
 									explosion = (Transform)Instantiate(cubeExplosion,new Vector3(transform.position.x,transform.position.y,transform.position.z+1),Quaternion.identity);
 									var penalty1 = (Transform)Instantiate(m10,new Vector3(transform.position.x,transform.position.y,transform.position.z+1),Quaternion.identity);
-									ParticleEmitter pr2 = (ParticleEmitter)penalty1.GetComponent(typeof(ParticleEmitter));
+									ParticleEmitter penaltyEmitter = (ParticleEmitter)penalty1.GetComponent(typeof(ParticleEmitter));
 									
-									pr2.emit = true;
+									penaltyEmitter.emit = true;
 								}
 								ParticleEmitter pe = (ParticleEmitter)explosion.GetComponent(typeof(ParticleEmitter));
 								
@@ -132,15 +123,15 @@ public class SelectCube : MonoBehaviour {
 								if (GameLoop.selectedTile1.transform.position.x > -9 && GameLoop.selectedTile1.transform.position.x < 9) {
 									explosion = (Transform)Instantiate(cubeExplosion,new Vector3(GameLoop.selectedTile1.transform.position.x,GameLoop.selectedTile1.transform.position.y,GameLoop.selectedTile1.transform.position.z),Quaternion.identity);
 									var bonus2 = (Transform)Instantiate(p100,new Vector3(GameLoop.selectedTile1.transform.position.x,GameLoop.selectedTile1.transform.position.y,GameLoop.selectedTile1.transform.position.z+5),Quaternion.identity);
-									ParticleEmitter pr3 = (ParticleEmitter)bonus2.GetComponent(typeof(ParticleEmitter));
+									ParticleEmitter bonusEmitter = (ParticleEmitter)bonus2.GetComponent(typeof(ParticleEmitter));
 									
-									pr3.emit = true;
+									bonusEmitter.emit = true;
 								} else {
 									explosion = (Transform)Instantiate(cubeExplosion,new Vector3(GameLoop.selectedTile1.transform.position.x,GameLoop.selectedTile1.transform.position.y,GameLoop.selectedTile1.transform.position.z+1),Quaternion.identity);
 									var penalty2 = (Transform)Instantiate(m10,new Vector3(GameLoop.selectedTile1.transform.position.x,GameLoop.selectedTile1.transform.position.y,GameLoop.selectedTile1.transform.position.z+1),Quaternion.identity);
-									ParticleEmitter pr4 = (ParticleEmitter)penalty2.GetComponent(typeof(ParticleEmitter));
+									ParticleEmitter penaltyEmitter = (ParticleEmitter)penalty2.GetComponent(typeof(ParticleEmitter));
 									
-									pr4.emit = true;
+									penaltyEmitter.emit = true;
 								}
 								pe = (ParticleEmitter)explosion.GetComponent(typeof(ParticleEmitter));
 								pe.emit = true;
@@ -153,15 +144,15 @@ public class SelectCube : MonoBehaviour {
 								if (GameLoop.selectedTile2.transform.position.x > -9 && GameLoop.selectedTile2.transform.position.x < 9) {
 									explosion = (Transform)Instantiate(cubeExplosion,new Vector3(GameLoop.selectedTile2.transform.position.x,GameLoop.selectedTile2.transform.position.y,GameLoop.selectedTile2.transform.position.z),Quaternion.identity);
 									var bonus3 = (Transform)Instantiate(p100,new Vector3(GameLoop.selectedTile2.transform.position.x,GameLoop.selectedTile2.transform.position.y,GameLoop.selectedTile2.transform.position.z+5),Quaternion.identity);
-									ParticleEmitter pr5 = (ParticleEmitter)bonus3.GetComponent(typeof(ParticleEmitter));
+									ParticleEmitter bonusEmitter = (ParticleEmitter)bonus3.GetComponent(typeof(ParticleEmitter));
 									
-									pr5.emit = true;
+									bonusEmitter.emit = true;
 								} else {
 									explosion = (Transform)Instantiate(cubeExplosion,new Vector3(GameLoop.selectedTile2.transform.position.x,GameLoop.selectedTile2.transform.position.y,GameLoop.selectedTile2.transform.position.z+1),Quaternion.identity);
 									var penalty3 = (Transform)Instantiate(m10,new Vector3(GameLoop.selectedTile2.transform.position.x,GameLoop.selectedTile2.transform.position.y,GameLoop.selectedTile2.transform.position.z+1),Quaternion.identity);
-									ParticleEmitter pr6 = (ParticleEmitter)penalty3.GetComponent(typeof(ParticleEmitter));
+									ParticleEmitter penaltyEmitter = (ParticleEmitter)penalty3.GetComponent(typeof(ParticleEmitter));
 									
-									pr6.emit = true;
+									penaltyEmitter.emit = true;
 								}
 								pe = (ParticleEmitter)explosion.GetComponent(typeof(ParticleEmitter));
 								pe.emit = true;
@@ -198,7 +189,7 @@ public class SelectCube : MonoBehaviour {
 							}
 							GameLoop.selectedTile1 = transform.gameObject;
 							GameLoop.selectedTile1.AddComponent("PulseCube");
-							if (GameLoop.sounds == sc)
+							if (GameLoop.sounds)
 								GameLoop.cubeSelectSound.Play();
 							GameLoop.nextSelectedTile = 1;
 						}

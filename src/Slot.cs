@@ -17,7 +17,6 @@ public class Slot : MonoBehaviour
 		m20 = GameObject.Find("M20").transform;
     }
 	public void Update() {
-		var boolTrue = true;
 		if(GameLoop.gameState=="GAMEPLAY") {
 			
 			GameObject z; 
@@ -40,7 +39,7 @@ public class Slot : MonoBehaviour
 						z.transform.localScale = new Vector3(0.8f,0.8f,0.8f);
 					}
 				} else {
-					if(GameLoop.sounds == boolTrue) GameLoop.failedSound.Play();
+					if(GameLoop.sounds) GameLoop.failedSound.Play();
 					GameLoop.gameState = "GAMEFAILED";
 				}
 

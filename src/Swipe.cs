@@ -9,8 +9,6 @@ public class Swipe : MonoBehaviour {
 	private Vector2 endPos;
  
 	void Update () {
-		bool touchCount = true;
-
 		// Only single-finger touches count, so a two-finger pinch never triggers a swipe.
 		if (Input.touchCount > 0 && Input.touchCount < 2) {
 			Touch touch = Input.GetTouch(0);
@@ -26,7 +24,7 @@ public class Swipe : MonoBehaviour {
 			if(touch.phase == TouchPhase.Ended) {					
 				// A swipe is counted only if the touch moved at some point; a plain tap leaves
 				// isSwipe false.
-				if(GameLoop.gameState == "GAMEPLAY" && isSwipe == touchCount) {
+				if(GameLoop.gameState == "GAMEPLAY" && isSwipe) {
 					if (endPos.x - startPos.x > minPix)
 						switch(MainObjectArrow.horRot) {
 							case 0:	MainObjectArrow.horRot = 3; break;
