@@ -40,6 +40,4 @@ public class CreditsBackButton : MonoBehaviour {
         // Returning the shared menu state to "IDLE" lets the main menu take input again.
         MenuLoop.mainMenuState = "IDLE";
     }
-    public virtual void Main() {
-    }
 }

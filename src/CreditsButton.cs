@@ -21,10 +21,6 @@ public class CreditsButton : MonoBehaviour
 
 	private Transform creditsBg;
 
-	public CreditsButton()
-	{
-	}
-
 	/// <summary>
 	/// Every object looked up here must exist in the scene, or the casts and clicks below fail.
 	/// </summary>
@@ -60,9 +56,5 @@ public class CreditsButton : MonoBehaviour
 			// The state leaves "IDLE", so the other menu buttons stop reacting until it is reset.
 			MenuLoop.mainMenuState = "CREDITS";
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }

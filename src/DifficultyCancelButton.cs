@@ -21,10 +21,6 @@ public class DifficultyCancelButton : MonoBehaviour
 
 	private Transform dBg;
 
-	public DifficultyCancelButton()
-	{
-	}
-
 	public virtual void Start()
 	{
 		this.mmNewGameText = (TextMesh) GameObject.Find("NewGameButtonText").GetComponent(typeof(TextMesh));
@@ -55,9 +51,5 @@ public class DifficultyCancelButton : MonoBehaviour
 		vector.z = 30;
 		this.dBg.transform.position = vector;
 		MenuLoop.mainMenuState = "IDLE";
-	}
-
-	public virtual void Main()
-	{
 	}
 }

@@ -5,10 +5,6 @@ using UnityScript.Lang;
 [Serializable()]
 public class DifficultyEasyButton : MonoBehaviour
 {
-	public DifficultyEasyButton()
-	{
-	}
-
 	public virtual void OnMouseDown()
 	{
 		// Objects are deleted before the new game's prefs are reset.
@@ -26,9 +22,5 @@ public class DifficultyEasyButton : MonoBehaviour
 		// A new game goes to the Help scene through Loading, not straight to the game.
 		PlayerPrefs.SetString("Scene", "Help");
 		Application.LoadLevel("Loading");
-	}
-
-	public virtual void Main()
-	{
 	}
 }

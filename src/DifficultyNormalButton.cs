@@ -5,10 +5,6 @@ using UnityScript.Lang;
 [Serializable()]
 public class DifficultyNormalButton : MonoBehaviour
 {
-	public DifficultyNormalButton()
-	{
-	}
-
 	public virtual void OnMouseDown()
 	{
 		DeleteAllObjects.DeleteAllGameObjects();
@@ -24,9 +20,5 @@ public class DifficultyNormalButton : MonoBehaviour
 		// A new game goes to Help through the Loading scene.
 		PlayerPrefs.SetString("Scene", "Help");
 		Application.LoadLevel("Loading");
-	}
-
-	public virtual void Main()
-	{
 	}
 }

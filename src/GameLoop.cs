@@ -85,10 +85,6 @@ public class GameLoop : MonoBehaviour
 
 	public static int language;
 
-	public GameLoop()
-	{
-	}
-
 	public virtual void Start()
 	{
 		GameLoop.language = PlayerPrefs.GetInt("Language");
@@ -262,9 +258,5 @@ public class GameLoop : MonoBehaviour
 		}
 		GameLoop.numOfCubesOnTable = 27;
 		Slot.slotPrevTime = (int) Time.timeSinceLevelLoad;
-	}
-
-	public virtual void Main()
-	{
 	}
 }

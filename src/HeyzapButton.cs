@@ -5,17 +5,9 @@ using UnityScript.Lang;
 [Serializable()]
 public class HeyzapButton : MonoBehaviour
 {
-	public HeyzapButton()
-	{
-	}
-
 	public virtual void OnMouseDown()
 	{
 		// Clicking only triggers the Heyzap check-in.
 		HeyzapLib.checkin();
-	}
-
-	public virtual void Main()
-	{
 	}
 }

@@ -2,7 +2,6 @@ using UnityEngine;
 
 [System.Serializable]
 public class InGameMenuOptions : MonoBehaviour {
-	public InGameMenuOptions () {}
 	/// <summary>
 	/// Only reacts while paused, so the options page cannot open during play.
 	/// </summary>

@@ -2,7 +2,6 @@ using UnityEngine;
 
 [System.Serializable]
 public class InGameMenuQuit : MonoBehaviour {
-	public InGameMenuQuit () {}
 	/// <summary>
 	/// Only reacts while paused; it moves the pause menu to its quit confirmation.
 	/// </summary>

@@ -2,8 +2,6 @@ using UnityEngine;
 
 [System.Serializable]
 public class InGameMenuQuitCancel : MonoBehaviour {
-	public InGameMenuQuitCancel () {}
-	
 	/// <summary>
 	/// Returns the paused menu to its main page and is ignored outside the pause.
 	/// </summary>

@@ -2,7 +2,6 @@ using UnityEngine;
 
 [System.Serializable]
 public class InGameMenuQuitQuit : MonoBehaviour {
-	public InGameMenuQuitQuit () {}
 	/// <summary>
 	/// Runs in any game state. The banner and objects are cleared first, and the menu and game
 	/// state are reset so the next game starts unpaused.

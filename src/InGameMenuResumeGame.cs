@@ -2,7 +2,6 @@ using UnityEngine;
 
 [System.Serializable]
 public class InGameMenuResumeGame : MonoBehaviour {
-	public InGameMenuResumeGame () {}
 	public void OnMouseDown () {
 		if (GameLoop.gameState == "GAMEPAUSED") {
 			// Rewrites slotPrevTime from the level clock before play restarts.

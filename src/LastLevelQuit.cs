@@ -2,7 +2,6 @@ using UnityEngine;
 
 [System.Serializable]
 public class LastLevelQuit : MonoBehaviour {
-	public LastLevelQuit () {}
 	/// <summary>
 	/// Unlike the in-game quit, this has no pause check and resets no game state.
 	/// </summary>

@@ -2,8 +2,6 @@ using UnityEngine;
 
 [System.Serializable]
 public class LeftArrow : MonoBehaviour {
-	public LeftArrow () {}
-	
 	/// <summary>
 	/// Steps horRot forward through 0..3, wrapping 3 back to 0; values outside that range are left
 	/// unchanged.

@@ -13,10 +13,6 @@ public class LevelSelectLoop : MonoBehaviour
 
 	public static int unlockedLevel;
 
-	public LevelSelectLoop()
-	{
-	}
-
 	public virtual void Start()
 	{
 		LevelSelectLoop.unlockedLevel = PlayerPrefs.GetInt("UnlockedLevel");
@@ -58,9 +54,5 @@ public class LevelSelectLoop : MonoBehaviour
 	private static TextMesh slotText(int slot)
 	{
 		return (TextMesh) GameObject.Find("SelectSlot" + slot).GetComponent(typeof(TextMesh));
-	}
-
-	public virtual void Main()
-	{
 	}
 }

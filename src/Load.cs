@@ -5,18 +5,10 @@ using UnityScript.Lang;
 [Serializable()]
 public class Load : MonoBehaviour
 {
-	public Load()
-	{
-	}
-
 	public virtual void Update()
 	{
 		// The target scene comes from the "Scene" pref, which is set just before "Loading" is
 		// loaded.
 		Application.LoadLevel(PlayerPrefs.GetString("Scene"));
-	}
-
-	public virtual void Main()
-	{
 	}
 }

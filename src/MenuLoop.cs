@@ -60,10 +60,6 @@ public class MenuLoop : MonoBehaviour
 
 	public static int language;
 
-	public MenuLoop()
-	{
-	}
-
 	public virtual void Start()
 	{
 		// An unset Language pref reads as 0, which picks English; 1 picks Hungarian.
@@ -167,9 +163,5 @@ public class MenuLoop : MonoBehaviour
 		this.quitTextGUI.text = MenuLoop.localizedText[38 + MenuLoop.language];
 		// The state is set last, so buttons stay inert until the labels are filled in.
 		MenuLoop.mainMenuState = "IDLE";
-	}
-
-	public virtual void Main()
-	{
 	}
 }

@@ -21,10 +21,6 @@ public class NewGameButton : MonoBehaviour
 
 	private Transform newGameBg;
 
-	public NewGameButton()
-	{
-	}
-
 	public virtual void Start()
 	{
 		this.mmNewGameText = (TextMesh) GameObject.Find("NewGameButtonText").GetComponent(typeof(TextMesh));
@@ -56,9 +52,5 @@ public class NewGameButton : MonoBehaviour
 			// "NEWGAME" blocks the other menu buttons until No or Yes moves the state on.
 			MenuLoop.mainMenuState = "NEWGAME";
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }

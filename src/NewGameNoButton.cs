@@ -21,10 +21,6 @@ public class NewGameNoButton : MonoBehaviour
 
 	private Transform nGBg;
 
-	public NewGameNoButton()
-	{
-	}
-
 	public virtual void Start()
 	{
 		this.mmNGText = (TextMesh) GameObject.Find("NewGameButtonText").GetComponent(typeof(TextMesh));
@@ -54,9 +50,5 @@ public class NewGameNoButton : MonoBehaviour
 		vector.z = 30;
 		this.nGBg.transform.position = vector;
 		MenuLoop.mainMenuState = "IDLE";
-	}
-
-	public virtual void Main()
-	{
 	}
 }

@@ -9,10 +9,6 @@ public class NewGameYesButton : MonoBehaviour
 
 	private Transform dBg;
 
-	public NewGameYesButton()
-	{
-	}
-
 	public virtual void Start()
 	{
 		this.nGBg = GameObject.Find("NewGameBackground").transform;
@@ -33,9 +29,5 @@ public class NewGameYesButton : MonoBehaviour
 		this.nGBg.transform.position = vector2;
 		// From "DIFFICULTY", only the difficulty buttons or Cancel move on.
 		MenuLoop.mainMenuState = "DIFFICULTY";
-	}
-
-	public virtual void Main()
-	{
 	}
 }

@@ -5,10 +5,6 @@ using UnityScript.Lang;
 [Serializable()]
 public class NextPage : MonoBehaviour
 {
-	public NextPage()
-	{
-	}
-
 	public virtual void OnMouseDown()
 	{
 		// Pages run from 0 to 4; the guard stops paging past the last page, and the old page is
@@ -18,9 +14,5 @@ public class NextPage : MonoBehaviour
 			LevelSelectLoop.clearPage();
 			LevelSelectLoop.curPage++;
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }

@@ -7,10 +7,6 @@ public class OpenFeintButton : MonoBehaviour
 {
 	public static GameObject mainMenu;
 
-	public OpenFeintButton()
-	{
-	}
-
 	public virtual void Start()
 	{
 		// Looks up the "Main Menu" object once and keeps it in a static; the click handler does
@@ -19,10 +15,6 @@ public class OpenFeintButton : MonoBehaviour
 	}
 
 	public virtual void OnMouseDown()
-	{
-	}
-
-	public virtual void Main()
 	{
 	}
 }

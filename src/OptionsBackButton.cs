@@ -21,10 +21,6 @@ public class OptionsBackButton : MonoBehaviour
 
 	private Transform oBg;
 
-	public OptionsBackButton()
-	{
-	}
-
 	public virtual void Start()
 	{
 		this.mmNGText = (TextMesh) GameObject.Find("NewGameButtonText").GetComponent(typeof(TextMesh));
@@ -54,9 +50,5 @@ public class OptionsBackButton : MonoBehaviour
 		vector.z = 30;
 		this.oBg.transform.position = vector;
 		MenuLoop.mainMenuState = "IDLE";
-	}
-
-	public virtual void Main()
-	{
 	}
 }

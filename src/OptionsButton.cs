@@ -21,10 +21,6 @@ public class OptionsButton : MonoBehaviour
 
 	private Transform oBg;
 
-	public OptionsButton()
-	{
-	}
-
 	public virtual void Start()
 	{
 		this.mmNGText = (TextMesh) GameObject.Find("NewGameButtonText").GetComponent(typeof(TextMesh));
@@ -55,9 +51,5 @@ public class OptionsButton : MonoBehaviour
 			this.oBg.transform.position = vector;
 			MenuLoop.mainMenuState = "OPTIONS";
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }

@@ -5,10 +5,6 @@ using UnityScript.Lang;
 [Serializable()]
 public class PreviousPage : MonoBehaviour
 {
-	public PreviousPage()
-	{
-	}
-
 	public virtual void OnMouseDown()
 	{
 		// Pages never go below 0; the current page is cleared before the index changes.
@@ -17,9 +13,5 @@ public class PreviousPage : MonoBehaviour
 			LevelSelectLoop.clearPage();
 			LevelSelectLoop.curPage--;
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }

@@ -3,7 +3,6 @@ using UnityEngine;
 [System.Serializable]
 public class PulseCube : MonoBehaviour {
 	public static int pulse = -1;
-	public PulseCube () {}
 	
 	/// <summary>
 	/// Scale bounces between 0.92 and 1 at one unit per second. pulse is static, so every pulsing

@@ -2,8 +2,6 @@ using UnityEngine;
 
 [System.Serializable]
 public class RightArrow : MonoBehaviour {
-	public RightArrow () {}
-	
 	/// <summary>
 	/// Mirrors LeftArrow by stepping horRot backward and wrapping 0 to 3.
 	/// </summary>

@@ -10,7 +10,6 @@ public class SelectCube : MonoBehaviour {
 	private Transform scoreExplosion;
 	private Transform p100;  // +100
 	private  Transform m10;  // -10
-	public SelectCube () {}
 
 	/// <summary>
 	/// Effect prefabs are looked up once by scene name, and a missing object throws here.

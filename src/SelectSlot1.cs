@@ -5,10 +5,6 @@ using UnityScript.Lang;
 [Serializable()]
 public class SelectSlot1 : MonoBehaviour
 {
-	public SelectSlot1()
-	{
-	}
-
 	public virtual void OnMouseDown()
 	{
 		// Slot 1 maps to level curPage*9, so on page 2 it is level 18; it is picked only if that
@@ -17,9 +13,5 @@ public class SelectSlot1 : MonoBehaviour
 		{
 			LevelSelectLoop.selectedLevel = LevelSelectLoop.curPage * 9;
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }

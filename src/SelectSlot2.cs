@@ -5,10 +5,6 @@ using UnityScript.Lang;
 [Serializable()]
 public class SelectSlot2 : MonoBehaviour
 {
-	public SelectSlot2()
-	{
-	}
-
 	public virtual void OnMouseDown()
 	{
 		// Slot 2 maps to level curPage*9+1, so on page 1 it is level 10; locked levels are
@@ -17,9 +13,5 @@ public class SelectSlot2 : MonoBehaviour
 		{
 			LevelSelectLoop.selectedLevel = LevelSelectLoop.curPage * 9 + 1;
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }

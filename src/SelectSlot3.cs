@@ -5,10 +5,6 @@ using UnityScript.Lang;
 [Serializable()]
 public class SelectSlot3 : MonoBehaviour
 {
-	public SelectSlot3()
-	{
-	}
-
 	public virtual void OnMouseDown()
 	{
 		// Slot 3 maps to level curPage*9+2, so on page 1 it is level 11; locked levels are
@@ -17,9 +13,5 @@ public class SelectSlot3 : MonoBehaviour
 		{
 			LevelSelectLoop.selectedLevel = LevelSelectLoop.curPage * 9 + 2;
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }

@@ -5,10 +5,6 @@ using UnityScript.Lang;
 [Serializable()]
 public class SelectSlot4 : MonoBehaviour
 {
-	public SelectSlot4()
-	{
-	}
-
 	public virtual void OnMouseDown()
 	{
 		// Slot 4 maps to level curPage*9+3, so on page 1 it is level 12; locked levels are
@@ -17,9 +13,5 @@ public class SelectSlot4 : MonoBehaviour
 		{
 			LevelSelectLoop.selectedLevel = LevelSelectLoop.curPage * 9 + 3;
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }

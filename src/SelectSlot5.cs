@@ -5,10 +5,6 @@ using UnityScript.Lang;
 [Serializable()]
 public class SelectSlot5 : MonoBehaviour
 {
-	public SelectSlot5()
-	{
-	}
-
 	public virtual void OnMouseDown()
 	{
 		// Slot 5 maps to level curPage*9+4, so on page 1 it is level 13; locked levels are
@@ -17,9 +13,5 @@ public class SelectSlot5 : MonoBehaviour
 		{
 			LevelSelectLoop.selectedLevel = LevelSelectLoop.curPage * 9 + 4;
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }

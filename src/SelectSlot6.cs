@@ -5,10 +5,6 @@ using UnityScript.Lang;
 [Serializable()]
 public class SelectSlot6 : MonoBehaviour
 {
-	public SelectSlot6()
-	{
-	}
-
 	public virtual void OnMouseDown()
 	{
 		// Slot 6 maps to level curPage*9+5, so on page 1 it is level 14; locked levels are
@@ -17,9 +13,5 @@ public class SelectSlot6 : MonoBehaviour
 		{
 			LevelSelectLoop.selectedLevel = LevelSelectLoop.curPage * 9 + 5;
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }

@@ -5,10 +5,6 @@ using UnityScript.Lang;
 [Serializable()]
 public class SelectSlot7 : MonoBehaviour
 {
-	public SelectSlot7()
-	{
-	}
-
 	public virtual void OnMouseDown()
 	{
 		// Slot 7 maps to level curPage*9+6, so on page 1 it is level 15; locked levels are
@@ -17,9 +13,5 @@ public class SelectSlot7 : MonoBehaviour
 		{
 			LevelSelectLoop.selectedLevel = LevelSelectLoop.curPage * 9 + 6;
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }

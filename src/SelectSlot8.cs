@@ -5,10 +5,6 @@ using UnityScript.Lang;
 [Serializable()]
 public class SelectSlot8 : MonoBehaviour
 {
-	public SelectSlot8()
-	{
-	}
-
 	public virtual void OnMouseDown()
 	{
 		// Slot 8 maps to level curPage*9+7, so on page 1 it is level 16; locked levels are
@@ -17,9 +13,5 @@ public class SelectSlot8 : MonoBehaviour
 		{
 			LevelSelectLoop.selectedLevel = LevelSelectLoop.curPage * 9 + 7;
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }

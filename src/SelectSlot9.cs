@@ -5,10 +5,6 @@ using UnityScript.Lang;
 [Serializable()]
 public class SelectSlot9 : MonoBehaviour
 {
-	public SelectSlot9()
-	{
-	}
-
 	public virtual void OnMouseDown()
 	{
 		// Slot 9 maps to level curPage*9+8, so on page 1 it is level 17; locked levels are
@@ -17,9 +13,5 @@ public class SelectSlot9 : MonoBehaviour
 		{
 			LevelSelectLoop.selectedLevel = LevelSelectLoop.curPage * 9 + 8;
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }

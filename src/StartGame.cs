@@ -5,10 +5,6 @@ using UnityScript.Lang;
 [Serializable()]
 public class StartGame : MonoBehaviour
 {
-	public StartGame()
-	{
-	}
-
 	public virtual void OnMouseDown()
 	{
 		// The chosen level and the target scene are saved before the switch, because the Loading
@@ -16,9 +12,5 @@ public class StartGame : MonoBehaviour
 		PlayerPrefs.SetInt("SelectedLevel", LevelSelectLoop.selectedLevel);
 		PlayerPrefs.SetString("Scene", "Game");
 		Application.LoadLevel("Loading");
-	}
-
-	public virtual void Main()
-	{
 	}
 }
