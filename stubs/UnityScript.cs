@@ -1,14 +1,12 @@
 // Stand-in for UnityScript's runtime library (UnityScript.Lang): the dynamic Array and the
 // parseFloat builtin, as far as the game's scripts use them.
-using System.Collections.Generic;
-
 namespace UnityScript.Lang
 {
 	public class Array
 	{
-		readonly List<object> items;
+		readonly object[] items;
 
-		Array(object[] items) { this.items = new List<object>(items); }
+		Array(object[] items) { this.items = items; }
 
 		public object this[int index] { get { return items[index]; } set { items[index] = value; } }
 
